@@ -7,12 +7,8 @@ namespace MelraRex
 {
     public class ControlPaging
     {
-        /// <summary>
-        /// Static, so page index and page size are shared by every ControlPaging instance in the
-        /// process, not held per object.
-        /// </summary>
-        private static int _CurrentPageIndex = 0;
-        private static int _PageSize = 10;
+        private int _CurrentPageIndex = 0;
+        private int _PageSize = 10;
         PagedDataSource oPage;
         DataTable dt;
         public ControlPaging()
