@@ -45,7 +45,6 @@ namespace MelraRex
             }
             set
             {
-                dt = new DataTable();
                 dt = value;
             }
         }
